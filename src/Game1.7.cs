@@ -35,7 +35,7 @@ namespace Epiphany_in_Spaaace
 
             // Lines are 25 pixels tall below a 10-pixel margin, so a box 260 high gives
             // (260-10)/25 = 10 lines.
-            dTempY=Math.Floor(((menuDesc[which].myY2-menuDesc[which].myY1-10)/(25)));
+            dTempY=Math.Floor(((menuDesc[which].myY2-menuDesc[which].myY1-10)/(25.0)));
             menuDesc[which].maxLines=Convert.ToInt16(dTempY);
 
             int endx;

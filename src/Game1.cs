@@ -125,7 +125,6 @@ namespace Epiphany_in_Spaaace
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferFormat = mode.Format;
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferHeight = mode.Height;
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferWidth = mode.Width;
-                    e.GraphicsDeviceInformation.PresentationParameters.FullScreenRefreshRateInHz = mode.RefreshRate;
                     // Full screen is turned on only inside the match, so it never runs full screen
                     // at a resolution other than 1280x720.
                     e.GraphicsDeviceInformation.PresentationParameters.IsFullScreen = true;
