@@ -125,9 +125,6 @@ namespace Epiphany_in_Spaaace
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferFormat = mode.Format;
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferHeight = mode.Height;
                     e.GraphicsDeviceInformation.PresentationParameters.BackBufferWidth = mode.Width;
-                    // Full screen is turned on only inside the match, so it never runs full screen
-                    // at a resolution other than 1280x720.
-                    e.GraphicsDeviceInformation.PresentationParameters.IsFullScreen = true;
                 }
             }
         }
@@ -148,6 +145,15 @@ namespace Epiphany_in_Spaaace
             // MyIntialize runs, every texture, font and song below is already loaded.
             base.Initialize();
 
+            // Full screen is turned on only when the handler matched a 1280x720 mode, so it never
+            // runs full screen at another resolution. It is asked for only now that the window has
+            // taken that size: asked for while the device was first made, a display that can't go
+            // full screen kept the window at its first 800x480.
+            if (GraphicsDevice.PresentationParameters.BackBufferWidth == 1280 && GraphicsDevice.PresentationParameters.BackBufferHeight == 720)
+            {
+                graphics.IsFullScreen = true;
+                graphics.ApplyChanges();
+            }
 
             MyIntialize();
         
