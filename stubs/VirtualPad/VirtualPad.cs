@@ -13,7 +13,12 @@ public static unsafe class VirtualPad
 {
     const int GameControllerType = 1;
     const uint JoystickSubsystem = 0x200;
-    const short AxisMax = 32767;
+    /// <summary>
+    /// SDL maps a trigger's whole axis range onto 0 to 1, so a released trigger sits at the axis
+    /// minimum, not at 0 (which reads as half pressed).
+    /// </summary>
+    const short TriggerPressed = short.MaxValue;
+    const short TriggerReleased = short.MinValue;
 
     /// <summary>
     /// SDL's button numbers for a virtual game controller; the two triggers are axes 4 and 5.
@@ -111,7 +116,7 @@ public static unsafe class VirtualPad
         }
         else if (triggers.TryGetValue(control, out int axis))
         {
-            ((delegate* unmanaged<IntPtr, int, short, int>)Export("SDL_JoystickSetVirtualAxis"))(pad, axis, down ? AxisMax : (short)0);
+            ((delegate* unmanaged<IntPtr, int, short, int>)Export("SDL_JoystickSetVirtualAxis"))(pad, axis, down ? TriggerPressed : TriggerReleased);
         }
         else
         {
