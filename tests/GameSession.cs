@@ -29,6 +29,12 @@ namespace Epiphany_in_Spaaace.Tests
         /// </summary>
         public bool ScriptFinished { get; private set; }
 
+        /// <summary>
+        /// Every game stays referenced: collected, its window's finalizer would tear down SDL state
+        /// that the next game in this process still uses.
+        /// </summary>
+        static readonly List<Game1> games = new List<Game1>();
+
         readonly Stack<IEnumerator> steps = new Stack<IEnumerator>();
         readonly List<IntPtr> pads = new List<IntPtr>();
         int wait;
@@ -44,6 +50,7 @@ namespace Epiphany_in_Spaaace.Tests
         public static GameSession Play(Func<GameSession, IEnumerable> script)
         {
             Game1 game = new Game1();
+            games.Add(game);
             GameSession session = new GameSession(game, script);
             game.Components.Add(session);
             try
