@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -60,6 +61,8 @@ namespace Epiphany_in_Spaaace.Tests
             finally
             {
                 session.pads.ForEach(VirtualPad.Detach);
+                // A test may make the game full; the next game starts unpaid again.
+                Guide.IsTrialMode = true;
             }
             if (session.failure != null)
             {

@@ -177,14 +177,7 @@ namespace Epiphany_in_Spaaace.Tests
         [Fact]
         public void PurchaseWithNobodyAbleToBuyShowsTheFailureMessageAndTheFullGameHasNoOffer()
         {
-            try
-            {
-                GameSession.Play(game => Script(game));
-            }
-            finally
-            {
-                Guide.IsTrialMode = true;
-            }
+            GameSession.Play(game => Script(game));
 
             IEnumerable Script(GameSession game)
             {
@@ -204,14 +197,7 @@ namespace Epiphany_in_Spaaace.Tests
         [Fact]
         public void TrialGateLeadsToThePurchasePromptUntilTheGameIsFull()
         {
-            try
-            {
-                GameSession.Play(game => Script(game));
-            }
-            finally
-            {
-                Guide.IsTrialMode = true;
-            }
+            GameSession.Play(game => Script(game));
 
             IEnumerable Script(GameSession game)
             {
