@@ -167,8 +167,8 @@ namespace Epiphany_in_Spaaace.Tests
                 yield return game.Press("Y");
                 Assert.Equal("Playing", game.Sys.mode);
                 Assert.Equal(9000, game.Sys.page);
-                Assert.StartsWith("Epiphany in Spaace! is an interactive novel", game.Box.text[0]);
                 Assert.Equal("---Controls---", game.Box.text[1]);
+                Assert.Equal("A = Proceed.", game.Box.text[2]);
                 yield return game.ReadToEnd();
                 Assert.Equal("Title", game.Sys.mode);
             }
