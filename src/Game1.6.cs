@@ -947,7 +947,7 @@ namespace Epiphany_in_Spaaace
                 // time.
                 string[] lineText = new string[myTextBox.text[i].Length];
 
-                for (int j = myTextBox.endSpot; j < myTextBox.text[i].Length; j++)
+                for (int j = 0; j < myTextBox.text[i].Length; j++)
                     lineText[j] = myTextBox.text[i].Substring(j, 1);
 
                 string tempLine = "";
@@ -974,6 +974,12 @@ namespace Epiphany_in_Spaaace
                         measure = (int)size.X;
                         if (measure > lineLimit)
                         {
+                            // A word wider than the box has no space to cut at, so it is cut
+                            // where it overflows.
+                            if (tempStart < curSpot || lineText[tempStart] != " ")
+                            {
+                                tempStart = j;
+                            }
                             break;
                         }
                         else if (j == myTextBox.text[i].Length - 1)
@@ -985,7 +991,8 @@ namespace Epiphany_in_Spaaace
                     }
                     tempLine = "";
                     // The line is cut at the last space, so that space is dropped and the next
-                    // line starts just after it (curSpot = tempStart + 1 below).
+                    // line starts just after it (curSpot = tempStart + 1 below). A cut inside a
+                    // word drops nothing, and the next line starts at the cut.
                     for (int j = curSpot; j < tempStart; j++)
                     {
                         tempLine += lineText[j];
@@ -1014,7 +1021,7 @@ namespace Epiphany_in_Spaaace
                     }
                     else
                     {
-                        curSpot = tempStart + 1;
+                        curSpot = lineText[tempStart] == " " ? tempStart + 1 : tempStart;
                         curLine++;
                     }
                 } 

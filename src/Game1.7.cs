@@ -59,7 +59,7 @@ namespace Epiphany_in_Spaaace
                 string[] array = new string[menuDesc[which].text[twophase].Length];
 
 
-                for (linetempst = menuDesc[which].endSpot; linetempst < menuDesc[which].text[twophase].Length; linetempst++)
+                for (linetempst = 0; linetempst < menuDesc[which].text[twophase].Length; linetempst++)
                 {
                     array[linetempst] = menuDesc[which].text[twophase].Substring(linetempst,1);
                 }
@@ -97,7 +97,12 @@ namespace Epiphany_in_Spaaace
                         // character that overflows still forces a cut at the previous space.
                         if (tmpx > endx)
                              {
-
+                                 // A word wider than the box has no space to cut at, so it is
+                                 // cut where it overflows.
+                                 if (temp2 < st || array[temp2] != " ")
+                                 {
+                                     temp2 = x;
+                                 }
                                  break;
                              }
 
@@ -133,8 +138,9 @@ namespace Epiphany_in_Spaaace
                         }
                         else
                         {
-                             // The next line resumes just past the space where this line was cut.
-                             st=temp2+1;
+                             // The next line resumes just past the space where this line was cut,
+                             // or at the cut itself when it fell inside a word.
+                             st = array[temp2] == " " ? temp2 + 1 : temp2;
                             linespot++;
                         }
 

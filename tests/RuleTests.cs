@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using Microsoft.Xna.Framework.Graphics;
@@ -11,8 +12,17 @@ namespace Epiphany_in_Spaaace.Tests
     /// </summary>
     public class RuleTests
     {
+        /// <summary>
+        /// The story's text box with FitBoxReal, and a menu's description box with FitBoxReal(int),
+        /// which wraps the same way.
+        /// </summary>
+        static (TextBox box, Action fit)[] Fits(GameSession game)
+        {
+            return new (TextBox, Action)[] { (game.Box, () => game.Game.FitBoxReal()), (game.Field<TextBox[]>("menuDesc")[0], () => game.Game.FitBoxReal(0)) };
+        }
+
         [Fact]
-        public void FitBoxRealCutsEachLineAtTheLastSpaceThatFitsTheBox()
+        public void FitBoxRealCutsEachLineAtTheLastSpaceThatFitsTheBoxAndAWordWiderThanTheBoxWhereItOverflows()
         {
             GameSession.Play(game => Script(game));
 
@@ -36,11 +46,22 @@ namespace Epiphany_in_Spaaace.Tests
                     Assert.True(font.MeasureString(lines[i]).X <= width);
                     Assert.True(font.MeasureString(lines[i] + " " + lines[i + 1].Split(' ')[0]).X > width);
                 }
+
+                string word = string.Concat(Enumerable.Repeat("interplanetary", 12));
+                foreach ((TextBox wide, Action fit) in Fits(game))
+                {
+                    wide.Change("ship " + word + " end");
+                    fit();
+                    string[] cut = wide.line.TakeWhile(line => line != "").ToArray();
+                    Assert.Equal("ship", cut[0]);
+                    Assert.Equal(word + " end", string.Concat(cut.Skip(1)));
+                    Assert.All(cut, line => Assert.True(font.MeasureString(line).X <= width));
+                }
             }
         }
 
         [Fact]
-        public void FitBoxRealPutsABlankRowBetweenParagraphsButNoneAtTheTopOfAScreen()
+        public void FitBoxRealPutsABlankRowBetweenParagraphsButNoneAtTheTopOfAScreenAndStartsOnlyTheFirstAtEndSpot()
         {
             GameSession.Play(game => Script(game));
 
@@ -52,6 +73,14 @@ namespace Epiphany_in_Spaaace.Tests
                 game.Game.FitBoxReal();
 
                 Assert.Equal(new[] { "p0", "", "p1", "", "p2", "", "p3", "", "p4", "", "p5", "p6", "" }, box.line.Take(13));
+
+                foreach ((TextBox paragraphs, Action fit) in Fits(game))
+                {
+                    paragraphs.Change("p0 first", "p1 second");
+                    paragraphs.endSpot = 3;
+                    fit();
+                    Assert.Equal(new[] { "first", "p1 second" }, paragraphs.line.Where(line => line != ""));
+                }
             }
         }
 
