@@ -215,9 +215,10 @@ namespace Epiphany_in_Spaaace
                             if (myMenu[mySys.whichmenu].current[1] == 0)
                             {
                                 // This moves the cursor past defeated monsters in slots 0 to 4 in
-                                // the direction pressed, wrapping at either end. After a wrap it
-                                // also steps past slots with no name. The loop only ends on a
-                                // monster whose HP is not 0, so at least one must be alive.
+                                // the direction pressed, and downward for any button but Up,
+                                // wrapping at either end. After a wrap it also steps past slots
+                                // with no name. The loop only ends on a monster whose HP is not 0,
+                                // so at least one must be alive.
                                 while (myMonster[myMenu[mySys.whichmenu].current[0]].HP == 0)
                                 {
                                     if (myButton == "Up")
@@ -230,7 +231,7 @@ namespace Epiphany_in_Spaaace
                                         }
                                         else { myMenu[mySys.whichmenu].current[0] = myMenu[mySys.whichmenu].current[0] - 1; }
                                     }
-                                    if (myButton == "Down")
+                                    if (myButton != "Up")
                                     {
                                         if (myMenu[mySys.whichmenu].current[0] == 4)
                                         {
@@ -262,7 +263,7 @@ namespace Epiphany_in_Spaaace
                                         }
                                         else { myMenu[mySys.whichmenu].current[0] = myMenu[mySys.whichmenu].current[0] - 1; }
                                     }
-                                    if (myButton == "Down")
+                                    if (myButton != "Up")
                                     {
                                         if (myMenu[mySys.whichmenu].current[0] == 3)
                                         {

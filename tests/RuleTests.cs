@@ -140,6 +140,32 @@ namespace Epiphany_in_Spaaace.Tests
         }
 
         [Fact]
+        public void AnyButtonMovesAVisualMenusCursorOffTheDefeated()
+        {
+            GameSession.Play(game => Script(game));
+
+            IEnumerable Script(GameSession game)
+            {
+                // No message is up on the title, so the claimed pad's presses reach the menu;
+                // Start there does nothing else.
+                Menu menu = game.Field<Menu[]>("myMenu")[0];
+                Monster[] monsters = game.Field<Monster[]>("myMonster");
+                monsters[0].name = "Slime";
+                monsters[1].name = "Bat";
+                monsters[1].HP = 5;
+                menu.VisualMode(0, 2, 4);
+                yield return game.Press("Start");
+                Assert.Equal(new[] { 1, 0 }, menu.current);
+
+                game.Field<Character[]>("myChar")[0].HP = 0;
+                menu.VisualMode(1, 2, 4);
+                yield return game.Press("Start");
+                Assert.Equal(new[] { 1, 1 }, menu.current);
+                Assert.Equal("Title", game.Sys.mode);
+            }
+        }
+
+        [Fact]
         public void InitiateCharScalesTheBaseStatsByTheLevel()
         {
             Character molly = new Character();
