@@ -132,6 +132,7 @@ namespace Epiphany_in_Spaaace
             if (!File.Exists(filename))
             {
                 // If not, we can't do anything further.
+                container.Dispose();
                 return;
             }
 
@@ -166,13 +167,13 @@ namespace Epiphany_in_Spaaace
             // for later saves and loads.
             device = Guide.EndShowStorageDeviceSelector(result);
 
-            // Save takes priority when both flags are set. IsConnected is checked because the
-            // device can be removed after it is chosen.
-            if (GameSaveRequested && device.IsConnected)
+            // Save takes priority when both flags are set. A cancelled selector gives no device,
+            // and IsConnected is checked because the device can be removed after it is chosen.
+            if (GameSaveRequested && device != null && device.IsConnected)
             {
                 DoSaveGame(device);
             }
-            else if (GameLoadRequested && device.IsConnected)
+            else if (GameLoadRequested && device != null && device.IsConnected)
             {
                 DoLoadGame(device);
             }
