@@ -412,7 +412,7 @@ namespace Epiphany_in_Spaaace
                             }
                             if (myChar[mySys.currentTurn].LV >= 13 && myChar[mySys.currentTurn].LV < 20)
                             {
-                                myMenu[mySys.whichmenu].SetDesc(i, "Available Darkness skills: Extinguish Life, Death Chime, Shadow Explosion, Waves of Darkness", "Next skill learned at L20");
+                                myMenu[mySys.whichmenu].SetDesc(i, "Available Darkness skills: Extinguish Life, Death Chime, Shadow Explosion, Waves of Darkness", "Next skill learned at LV20");
                             }
                             if (myChar[mySys.currentTurn].LV >= 20)
                             {

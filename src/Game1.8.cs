@@ -160,9 +160,9 @@ namespace Epiphany_in_Spaaace
 				{
 					mySys.BattleMode = "Player Control";
 					mySys.initialize = 1;
-					// 99 marks a poison tick that must run before the action. APoison and EPoison
-					// then restart the turn at initialize 1.
-					if(myChar[mySys.currentTurn].Poison != 0)
+					// 99 marks a poison tick that must run before the action, for the living only.
+					// APoison and EPoison then restart the turn at initialize 1.
+					if(myChar[mySys.currentTurn].Poison != 0 && myChar[mySys.currentTurn].HP != 0)
 					{
 						mySys.initialize = 99;
 					}
@@ -172,7 +172,7 @@ namespace Epiphany_in_Spaaace
 				{
 					mySys.BattleMode =  "Enemy Control";
 					mySys.initialize = 1;
-					if(myMonster[mySys.currentTurn - 4].Poison != 0)
+					if(myMonster[mySys.currentTurn - 4].Poison != 0 && myMonster[mySys.currentTurn - 4].HP != 0)
 					{
 						mySys.initialize = 99;
 					}
@@ -1214,7 +1214,7 @@ namespace Epiphany_in_Spaaace
 					}
 					else
 					{
-						if(myMonster[myAttack.target].Curse == 2)
+						if(myChar[myAttack.target].Curse == 2)
 						{
 							eresultsDead = myChar[myAttack.target].name + " is no longer vulnerable.";
 							myChar[myAttack.target].Curse = 0;
