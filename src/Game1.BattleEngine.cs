@@ -252,9 +252,8 @@ namespace Epiphany_in_Spaaace
 											break;
 										case "Wild Attack":
 											// The multiplication by 2 happens before the integer
-											// division by 3. Example: strength 10 gives 20/3 = 6,
-											// and Floor has nothing left to drop.
-											myAttack.SetUp("Wild Attack", 2, "Physical", "None", (int)Math.Floor((double)(myMonster[mySys.currentTurn - 4].TrueStrength() * 2/3)), 0);
+											// division by 3. Example: strength 10 gives 20/3 = 6.
+											myAttack.SetUp("Wild Attack", 2, "Physical", "None", myMonster[mySys.currentTurn - 4].TrueStrength() * 2/3, 0);
 											break;
                                     }
 									mySys.initialize = 2;
@@ -839,12 +838,12 @@ namespace Epiphany_in_Spaaace
 										mySys.initialize = 2;
 										break;	
 									case "Ninja Stars":
-										int bpower13 = bpower13 = myChar[mySys.currentTurn].TrueStrength();
+										int bpower13 = myChar[mySys.currentTurn].TrueStrength();
 										myAttack.SetUp("Ninja Stars", 10, "Physical", "None", bpower13, 2);
 										mySys.initialize = 2;
 										break;
 									case "Flintlock Pistol":
-										int bpower14 = bpower14 = myChar[mySys.currentTurn].TrueStrength();
+										int bpower14 = myChar[mySys.currentTurn].TrueStrength();
 										myAttack.SetUp("Flintlock Pistol", 1, "Ignore Defense", "None", bpower14, 1);
 										mySys.initialize = 2;
 										break;
