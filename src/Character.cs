@@ -186,57 +186,57 @@ namespace Epiphany_in_Spaaace
         /// </summary>
         public int TrueStrength()
         {
-            int num = Str + StrPower;
-            num = (int)Math.Floor(num * StrKaja);
+            int strength = Str + StrPower;
+            strength = (int)Math.Floor(strength * StrKaja);
             if (EffectName[0] == "Fan")
             {
-                num = (int)Math.Floor(num * 1.25);
+                strength = (int)Math.Floor(strength * 1.25);
             }
-            return num;
+            return strength;
         }
 
         public int TrueMagic()
         {
-            int num = Mag + MagPower;
-            num = (int)Math.Floor(num * MagKaja);
+            int magic = Mag + MagPower;
+            magic = (int)Math.Floor(magic * MagKaja);
             if (EffectName[0] == "Fan")
             {
-                num = (int)Math.Floor(num * 1.25);
+                magic = (int)Math.Floor(magic * 1.25);
             }
-            return num;
+            return magic;
         }
 
         public int TrueAgi()
         {
-            int num = Agi + AgiPower;
-            num = (int)Math.Floor(num * AgiKaja);
+            int agility = Agi + AgiPower;
+            agility = (int)Math.Floor(agility * AgiKaja);
             if (EffectName[0] == "Fan")
             {
-                num = (int)Math.Floor(num * 1.25);
+                agility = (int)Math.Floor(agility * 1.25);
             }
-            return num;
+            return agility;
         }
 
         public int TrueDef()
         {
-            int num = Def + DefPower;
-            num = (int)Math.Floor(num * DefKaja);
+            int defense = Def + DefPower;
+            defense = (int)Math.Floor(defense * DefKaja);
             if (EffectName[0] == "Fan")
             {
-                num = (int)Math.Floor(num * 1.25);
+                defense = (int)Math.Floor(defense * 1.25);
             }
-            return num;
+            return defense;
         }
 
         public int TrueMDef()
         {
-            int num = MDef + MDefPower;
-            num = (int)Math.Floor(num * MDefKaja);
+            int magicDefense = MDef + MDefPower;
+            magicDefense = (int)Math.Floor(magicDefense * MDefKaja);
             if (EffectName[0] == "Fan")
             {
-                num = (int)Math.Floor(num * 1.25);
+                magicDefense = (int)Math.Floor(magicDefense * 1.25);
             }
-            return num;
+            return magicDefense;
         }
 
         /// <summary>

@@ -56,12 +56,12 @@ namespace Epiphany_in_Spaaace
                 }
 
 
-                string[] array = new string[menuDesc[which].text[twophase].Length];
+                string[] lineText = new string[menuDesc[which].text[twophase].Length];
 
 
                 for (linetempst = 0; linetempst < menuDesc[which].text[twophase].Length; linetempst++)
                 {
-                    array[linetempst] = menuDesc[which].text[twophase].Substring(linetempst,1);
+                    lineText[linetempst] = menuDesc[which].text[twophase].Substring(linetempst,1);
                 }
 
                 string temp = "";
@@ -84,12 +84,12 @@ namespace Epiphany_in_Spaaace
                     for (int x = st; x < menuDesc[which].text[twophase].Length; x++)
                     {
 
-                        if (array[x] == " ")
+                        if (lineText[x] == " ")
                         {
                             temp2=x;
                         }
 
-                        temp +=array[x];
+                        temp +=lineText[x];
                            mytemp = font.MeasureString(temp);
                            tmpx=(int)mytemp.X;
 
@@ -99,7 +99,7 @@ namespace Epiphany_in_Spaaace
                              {
                                  // A word wider than the box has no space to cut at, so it is
                                  // cut where it overflows.
-                                 if (temp2 < st || array[temp2] != " ")
+                                 if (temp2 < st || lineText[temp2] != " ")
                                  {
                                      temp2 = x;
                                  }
@@ -118,7 +118,7 @@ namespace Epiphany_in_Spaaace
                      temp="";
                         for (int y=st;y<temp2;y++)
                         {
-                            temp +=array[y];
+                            temp +=lineText[y];
                         }
                         menuDesc[which].line[linespot]=temp;
                         if (phase == 1)
@@ -140,7 +140,7 @@ namespace Epiphany_in_Spaaace
                         {
                              // The next line resumes just past the space where this line was cut,
                              // or at the cut itself when it fell inside a word.
-                             st = array[temp2] == " " ? temp2 + 1 : temp2;
+                             st = lineText[temp2] == " " ? temp2 + 1 : temp2;
                             linespot++;
                         }
 
